@@ -1,4 +1,4 @@
-# One run a job through the example; a link that never comes fails by timeout.
+# One run a job; a link that never comes fails by timeout.
 set -e
 r=$(timeout 300 dotnet run example/Play.cs -- 3 7)
 echo "$r"; [[ $r == *SuperTeaHorseCaravan*TeaHorseCaravanAdvance* ]]

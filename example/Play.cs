@@ -8,6 +8,7 @@ using TeaHorseCaravanPatch_Frontend;
 using var backend = new NamedPipeServerStream("0ED2A123-33D6-6375-8AB3-6BBB64A67C51");
 new Main().Initialize();
 backend.WaitForConnection();
+SpinWait.SpinUntil(() => Main.netobj != null);
 var data = new TeaHorseCaravanData();
 data.CarryGoodsList.AddRange(args.Select(int.Parse));
 new UI_TeaHorseCaravan(data).OnClick(new CButton { name = "StartBtn" });

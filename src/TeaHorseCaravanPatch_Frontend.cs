@@ -21,8 +21,9 @@ namespace TeaHorseCaravanPatch_Frontend
 
         private void _init_net_obj()
         {
-            netobj = new NetObj(false, 8192, 8192);
-            netobj.init(false, _guid);
+            var obj = new NetObj(false, 8192, 8192);
+            obj.init(false, _guid);
+            netobj = obj;
         }
     }
 

@@ -22,7 +22,7 @@ namespace GameData.Domains.Building
     public class TeaHorseCaravanData
     {
         public int CaravanState;
-        public List<int> CarryGoodsList = new List<int>();
+        public List<int> CarryGoodsList = new();
     }
 }
 
