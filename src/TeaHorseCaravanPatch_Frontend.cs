@@ -36,8 +36,7 @@ namespace TeaHorseCaravanPatch_Frontend
         /// </summary>
         public static bool Prefix(TeaHorseCaravanData ____teaHorseCaravanData, CButton btn)
         {
-            var _name = btn.name;
-            if (_name == "StartBtn" && ____teaHorseCaravanData.CaravanState == 0 
+            if (btn.name == "StartBtn" && ____teaHorseCaravanData.CaravanState == 0 
                 && ____teaHorseCaravanData.CarryGoodsList.Count > 0 && Main.netobj != null)
             {
                 Main.netobj.exec_no_ret(new EXEC_OBJ(
